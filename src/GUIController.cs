@@ -1,0 +1,55 @@
+using System.Windows.Forms;
+
+namespace vsplugin_setup
+{
+    public class GUIController
+    {
+        private GUIOptions options;
+        private Page1 page1;
+        string installArgs = "";
+
+        public string userChoice = "";
+        private FormStartPosition startPosition;
+
+        private bool install = true;
+
+        /// <summary>
+        /// installations always becomes InstalledVersions. When install is false, the same string
+        /// is also stored as UsersChoice.
+        /// </summary>
+        public GUIController(string installations, bool install) {
+            startPosition = FormStartPosition.CenterScreen;
+
+            installArgs = installations;
+
+            this.install = install;
+
+            options = new GUIOptions();
+            options.IsInstall = this.install;
+            options.InstalledVersions = installArgs;
+            if (!options.IsInstall)
+            {
+                options.UsersChoice = installations;
+            }            
+
+            
+        }
+
+        public void Start() {
+            page1 = new Page1(options);
+
+            page1.StartPosition = startPosition;
+            // ShowDialog blocks, so Start returns only after Page1 closes.
+            page1.ShowDialog();
+        }
+
+        public void UpdateProgress(int percentComplete, string message)
+        {
+            
+        }
+
+
+
+
+    }
+}
