@@ -41,6 +41,7 @@ namespace vsplugin_setup
             page1.StartPosition = startPosition;
             // ShowDialog blocks, so Start returns only after Page1 closes.
             page1.ShowDialog();
+            userChoice = options.UsersChoice;
         }
 
         public void UpdateProgress(int percentComplete, string message)

@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
 namespace vsplugin_setup
 {
     /// <summary>
@@ -92,6 +96,56 @@ namespace vsplugin_setup
         {
             get { return isCancelled; }
             set { isCancelled = value; }
+        }
+
+        /// <summary>
+        /// The versions whose tags UsersChoice holds, in CheckEnvironment's order.
+        /// </summary>
+        public List<ide_scout.Installations> ChosenVersions()
+        {
+            List<ide_scout.Installations> chosen = new List<ide_scout.Installations>();
+            foreach (ide_scout.Installations version in Enum.GetValues(typeof(ide_scout.Installations)))
+            {
+                if (userChoice.Contains(version.ToString()))
+                {
+                    chosen.Add(version);
+                }
+            }
+            return chosen;
+        }
+
+        /// <summary>
+        /// Shows next as a dialog over current, in the same place. When next ends with OK or the
+        /// wizard was cancelled, current closes with the same result; after Back it stays.
+        /// </summary>
+        public void ShowPage(Form current, Form next)
+        {
+            next.StartPosition = FormStartPosition.CenterParent;
+            DialogResult result = next.ShowDialog(current);
+            if (result == DialogResult.OK || isCancelled)
+            {
+                current.DialogResult = result;
+            }
+        }
+
+        /// <summary>
+        /// Asks whether to quit; Yes cancels the wizard, No leaves page as it is.
+        /// </summary>
+        public void ConfirmCancel(Form page)
+        {
+            if (MessageBox.Show(Resources.AreYouSureQuit, Resources.VSPluginSetupTitle, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
+                Cancel(page);
+            }
+        }
+
+        /// <summary>
+        /// Sets Cancelled and closes page; every page beneath it then closes too.
+        /// </summary>
+        public void Cancel(Form page)
+        {
+            isCancelled = true;
+            page.DialogResult = DialogResult.Cancel;
         }
     }
 }

@@ -1,0 +1,7 @@
+using System.Windows.Forms;
+
+namespace vsplugin_setup
+{
+    public class Page5 : Form {
+    }
+}
