@@ -44,9 +44,12 @@ namespace vsplugin_setup
             userChoice = options.UsersChoice;
         }
 
+        /// <summary>
+        /// Shows a step on Page4, which must be open.
+        /// </summary>
         public void UpdateProgress(int percentComplete, string message)
         {
-            
+            options.Page4.UpdateProgress(percentComplete, message);
         }
 
 

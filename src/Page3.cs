@@ -42,6 +42,7 @@ namespace vsplugin_setup
 
         private void buttonNext_Click(object sender, EventArgs e)
         {
+            options.ShowPage(this, options.Page4 ?? new Page4(options));
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

@@ -25,6 +25,12 @@ namespace vsplugin_setup
         private string BREWMP_Guid = "{e2586b45-efd1-4c6e-a5e2-e6eea0dbf7e4}";
 
         /// <summary>
+        /// Names the plugin's subkey under InstalledProducts; its package file is this name with
+        /// ".dll".
+        /// </summary>
+        private string BREWMP_Package = "BREWMPVsPkg";
+
+        /// <summary>
         /// Every lookup tries the Wow6432Node path first and falls back to vsKeyPath only when the
         /// key is absent.
         /// </summary>
@@ -79,21 +85,8 @@ namespace vsplugin_setup
 
             foreach (string version in versions)
             {
-                string versionNumber = "";
+                string versionNumber = VersionNumber(version);
                 RegistryKey registryRoot = Registry.LocalMachine;
-
-                if (version == "vs80")
-                {
-                    versionNumber = "8.0";
-                }
-                if (version == "vs90")
-                {
-                    versionNumber = "9.0";
-                }
-                if (version == "vs100")
-                {
-                    versionNumber = "10.0";
-                }
 
                 RegistryKey templateNode = registryRoot.OpenSubKey(vs64BitKeyPath + versionNumber + @"\NewProjectTemplates\TemplateDirs");
                 if (templateNode == null)
@@ -137,7 +130,7 @@ namespace vsplugin_setup
 
                     if (allProducts != null)
                     {
-                        RegistryKey brewmpPlugin = allProducts.OpenSubKey("BREWMPVsPkg", true);
+                        RegistryKey brewmpPlugin = allProducts.OpenSubKey(BREWMP_Package, true);
                         if (brewmpPlugin != null)
                         {
                             // Found the plugin as an installed product...
@@ -169,6 +162,85 @@ namespace vsplugin_setup
                 installations += "vs100;";
 
             return installations;
+        }
+
+        /// <summary>
+        /// Maps a tag to its registry version key: vs80 to 8.0, vs90 to 9.0, vs100 to 10.0.
+        /// </summary>
+        private static string VersionNumber(string version)
+        {
+            if (version == "vs80")
+            {
+                return "8.0";
+            }
+            if (version == "vs90")
+            {
+                return "9.0";
+            }
+            if (version == "vs100")
+            {
+                return "10.0";
+            }
+            return "";
+        }
+
+        /// <summary>
+        /// Opens the version's key for writing, found as the lookups here find it: the
+        /// Wow6432Node path first, then the plain one.
+        /// </summary>
+        private RegistryKey OpenVersionKey(string version)
+        {
+            RegistryKey vsNode = Registry.LocalMachine.OpenSubKey(vs64BitKeyPath + VersionNumber(version), true);
+            if (vsNode == null)
+            {
+                vsNode = Registry.LocalMachine.OpenSubKey(vsKeyPath + VersionNumber(version), true);
+            }
+            return vsNode;
+        }
+
+        /// <summary>
+        /// Gets the full path of the plugin's package file, in the folder of the running executable.
+        /// </summary>
+        public string GetPackagePath()
+        {
+            string exLocation = Assembly.GetExecutingAssembly().Location;
+            return Path.Combine(Path.GetDirectoryName(exLocation), BREWMP_Package + ".dll");
+        }
+
+        /// <summary>
+        /// Registers the package for the version (Packages with its CodeBase, and InstalledProducts),
+        /// or removes both when install is false. A key already gone is no error.
+        /// </summary>
+        public void SetPlugin(string version, bool install)
+        {
+            RegistryKey vsNode = OpenVersionKey(version);
+            if (install)
+            {
+                vsNode.CreateSubKey(@"Packages\" + BREWMP_Guid).SetValue("CodeBase", GetPackagePath());
+                vsNode.CreateSubKey(@"InstalledProducts\" + BREWMP_Package);
+            }
+            else
+            {
+                vsNode.DeleteSubKeyTree(@"Packages\" + BREWMP_Guid, false);
+                vsNode.DeleteSubKeyTree(@"InstalledProducts\" + BREWMP_Package, false);
+            }
+        }
+
+        /// <summary>
+        /// Registers the plugin's wizards under TemplateDirs for the version, or removes them when
+        /// install is false.
+        /// </summary>
+        public void SetWizards(string version, bool install)
+        {
+            RegistryKey vsNode = OpenVersionKey(version);
+            if (install)
+            {
+                vsNode.CreateSubKey(@"NewProjectTemplates\TemplateDirs\" + BREWMP_Guid);
+            }
+            else
+            {
+                vsNode.DeleteSubKeyTree(@"NewProjectTemplates\TemplateDirs\" + BREWMP_Guid, false);
+            }
         }
 
         /// <summary>

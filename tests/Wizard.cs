@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -51,14 +53,50 @@ namespace vsplugin_setup.Tests
         }
 
         /// <summary>
-        /// Runs start on a new STA thread while the steps are taken in turn, and fails unless
-        /// start returned with every step taken.
+        /// An open form of the wizard beneath the one on top, such as Page4 under Page5.
+        /// </summary>
+        public static Form Open(string form)
+        {
+            foreach (Form open in Application.OpenForms)
+            {
+                if (open.GetType().Name == form)
+                {
+                    return open;
+                }
+            }
+            throw new InvalidOperationException(form + " is not open");
+        }
+
+        /// <summary>
+        /// The one STA thread that every run shares: under Mono a BackgroundWorker started on a
+        /// later UI thread never completes once an earlier one has ended.
+        /// </summary>
+        private static readonly BlockingCollection<Action> jobs = new BlockingCollection<Action>();
+
+        static Wizard()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action job in jobs.GetConsumingEnumerable())
+                {
+                    job();
+                }
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        /// <summary>
+        /// Runs start on the UI thread while the steps are taken in turn, and fails unless start
+        /// returned with every step taken.
         /// </summary>
         public static void Run(Action start, params Wizard[] steps)
         {
             Exception failure = null;
             int next = 0;
-            Thread thread = new Thread(() =>
+            ManualResetEvent ended = new ManualResetEvent(false);
+            jobs.Add(() =>
             {
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += delegate
@@ -84,18 +122,43 @@ namespace vsplugin_setup.Tests
                 timer.Start();
                 try { start(); }
                 catch (Exception e) { failure = e; }
-                timer.Stop();
+                timer.Dispose();
+                ended.Set();
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.IsBackground = true;
-            thread.Start();
-            bool ended = thread.Join(TimeSpan.FromSeconds(30));
+            bool done = ended.WaitOne(TimeSpan.FromSeconds(30));
             if (failure != null)
             {
                 throw new Exception("step " + next + " failed", failure);
             }
-            Assert.True(ended, "the wizard is still open after " + next + " steps");
+            Assert.True(done, "the wizard is still open after " + next + " steps");
             Assert.Equal(steps.Length, next);
+        }
+    }
+
+    /// <summary>
+    /// A copy of the executable in a kit's extras folder, with the plugin's package file beside it.
+    /// The folders are real ones; the copy is loaded through a path that writes "\extras" with
+    /// backslashes, as on Windows, and MONO_IOMAP=all maps that onto them.
+    /// </summary>
+    static class Kit
+    {
+        public static Assembly Load()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string folder = Path.Combine(root, "Kit", "extras", "vs_plugin_setup");
+            Directory.CreateDirectory(folder);
+            File.Copy(typeof(GUIController).Assembly.Location, Path.Combine(folder, "vsplugin_setup.exe"));
+            File.WriteAllText(Path.Combine(folder, Path.GetFileName(new ide_scout().GetPackagePath())), "");
+            return Assembly.LoadFile(root + @"/Kit\extras\vs_plugin_setup/vsplugin_setup.exe");
+        }
+
+        /// <summary>
+        /// Calls a public ide_scout method of the copy, where the executing assembly is the copy.
+        /// </summary>
+        public static object Scout(Assembly kit, string method, params object[] args)
+        {
+            object scout = Activator.CreateInstance(kit.GetType("vsplugin_setup.ide_scout"));
+            return scout.GetType().GetMethod(method).Invoke(scout, args);
         }
     }
 
