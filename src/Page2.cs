@@ -43,7 +43,8 @@ namespace vsplugin_setup
 
         /// <summary>
         /// Stores the checked tags as UsersChoice, in the form of CheckEnvironment's result
-        /// ("vs80;vs100;"), and goes on; with none checked it says so and stays.
+        /// ("vs80;vs100;"), and goes on: to Page3B first when installing without an optional tool.
+        /// With none checked it says so and stays.
         /// </summary>
         private void buttonNext_Click(object sender, EventArgs e)
         {
@@ -62,7 +63,14 @@ namespace vsplugin_setup
             }
 
             options.UsersChoice = choice;
-            options.ShowPage(this, options.Page3 ?? new Page3(options));
+            if (options.IsInstall && !(ide_scout.IsGDBInstalled() && ide_scout.IsCSMakeInstalled()))
+            {
+                options.ShowPage(this, options.Page3B ?? new Page3B(options));
+            }
+            else
+            {
+                options.ShowPage(this, options.Page3 ?? new Page3(options));
+            }
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

@@ -40,9 +40,42 @@ namespace vsplugin_setup
             labelSelected.Text = text;
         }
 
+        /// <summary>
+        /// Goes on to Page4 once no chosen version of Visual Studio runs. While any does,
+        /// VSRunningDialog names them: Retry asks again, Cancel ends the wizard.
+        /// </summary>
         private void buttonNext_Click(object sender, EventArgs e)
         {
+            string running;
+            while ((running = RunningVersions()) != "")
+            {
+                using (VSRunningDialog dialog = new VSRunningDialog(running))
+                {
+                    if (dialog.ShowDialog(this) != DialogResult.Retry)
+                    {
+                        options.Cancel(this);
+                        return;
+                    }
+                }
+            }
             options.ShowPage(this, options.Page4 ?? new Page4(options));
+        }
+
+        /// <summary>
+        /// The names of the chosen versions that are running, one a line.
+        /// </summary>
+        private string RunningVersions()
+        {
+            string[] names = { Resources.MSVS2005, Resources.MSVS2008, Resources.MSVS2010 };
+            string running = "";
+            foreach (ide_scout.Installations version in options.ChosenVersions())
+            {
+                if (ide_scout.IsVSRunning(version.ToString()))
+                {
+                    running += names[(int)version] + "\r\n";
+                }
+            }
+            return running;
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)

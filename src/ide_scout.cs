@@ -31,6 +31,12 @@ namespace vsplugin_setup
         private string BREWMP_Package = "BREWMPVsPkg";
 
         /// <summary>
+        /// The optional tools' executables that IsGDBInstalled and IsCSMakeInstalled look for.
+        /// </summary>
+        public const string GDBExecutable = "arm-none-eabi-gdb.exe";
+        public const string CSMakeExecutable = "cs-make.exe";
+
+        /// <summary>
         /// Every lookup tries the Wow6432Node path first and falls back to vsKeyPath only when the
         /// key is absent.
         /// </summary>
@@ -523,7 +529,7 @@ namespace vsplugin_setup
         /// <returns> True if it does exist, false otherwise.</returns>
         public static bool IsGDBInstalled()
         {
-            return IfFileExists("arm-none-eabi-gdb.exe");
+            return IfFileExists(GDBExecutable);
         }
 
         /// <summary>
@@ -532,7 +538,7 @@ namespace vsplugin_setup
         /// <returns> True if it does exist, false otherwise.</returns>
         public static bool IsCSMakeInstalled()
         {
-            return IfFileExists("cs-make.exe");
+            return IfFileExists(CSMakeExecutable);
         }
 
         /// <summary>

@@ -27,6 +27,7 @@ namespace vsplugin_setup.Tests
                     Find<CheckBox>(f, "checkBoxVS2008").Checked = true;
                     Click(f, "buttonNext");
                 }),
+                On("Page3B", f => Click(f, "buttonNext")),
                 On("Page3", f => Click(f, "buttonNext")),
                 On("Page5", f =>
                 {
@@ -72,6 +73,7 @@ namespace vsplugin_setup.Tests
                     Find<CheckBox>(f, "checkBoxVS2008").Checked = true;
                     Click(f, "buttonNext");
                 }),
+                On("Page3B", f => Click(f, "buttonNext")),
                 On("Page3", f => Click(f, "buttonNext")),
                 On("Page5B", f =>
                 {

@@ -31,11 +31,13 @@ namespace vsplugin_setup.Tests
                     Find<CheckBox>(f, "checkBoxVS2008").Checked = true;
                     Click(f, "buttonNext");
                 }),
+                On("Page3B", f => Click(f, "buttonNext")),
                 On("Page3", f =>
                 {
                     Assert.EndsWith("\r\nVisual Studio 2008", Find<Label>(f, "labelSelected").Text);
                     Click(f, "buttonBack");
                 }),
+                On("Page3B", f => Click(f, "buttonBack")),
                 On("Page2", f =>
                 {
                     Assert.True(Find<CheckBox>(f, "checkBoxVS2008").Checked);
@@ -59,6 +61,7 @@ namespace vsplugin_setup.Tests
                     Find<CheckBox>(f, "checkBoxVS2008").Checked = true;
                     Click(f, "buttonNext");
                 }),
+                On("Page3B", f => Click(f, "buttonNext")),
                 On("Page3", f => Click(f, "buttonCancel")),
                 Answer(DialogResult.Yes));
             Assert.Equal("vs80;vs90;", controller.userChoice);
