@@ -98,6 +98,7 @@ namespace vsplugin_setup.Tests
             ManualResetEvent ended = new ManualResetEvent(false);
             jobs.Add(() =>
             {
+                DateTime giveUp = DateTime.Now.AddSeconds(20);
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += delegate
                 {
@@ -109,7 +110,12 @@ namespace vsplugin_setup.Tests
                             top = open;
                         }
                     }
-                    if (failure == null && next < steps.Length && top != null && top.GetType().Name == steps[next].form)
+                    if (top != null && (failure != null || DateTime.Now > giveUp))
+                    {
+                        // Closes the forms one a tick, so that the thread is free for the next run.
+                        top.Dispose();
+                    }
+                    else if (next < steps.Length && top != null && top.GetType().Name == steps[next].form)
                     {
                         Wizard step = steps[next++];
                         top.BeginInvoke((Action)(() =>
@@ -131,7 +137,7 @@ namespace vsplugin_setup.Tests
                 throw new Exception("step " + next + " failed", failure);
             }
             Assert.True(done, "the wizard is still open after " + next + " steps");
-            Assert.Equal(steps.Length, next);
+            Assert.True(next == steps.Length, "no " + (next < steps.Length ? steps[next].form : "") + " for step " + next);
         }
     }
 
