@@ -97,15 +97,14 @@ namespace vsplugin_setup
                 RegistryKey templateNode = registryRoot.OpenSubKey(vs64BitKeyPath + versionNumber + @"\NewProjectTemplates\TemplateDirs");
                 if (templateNode == null)
                 {
-                    // The fallback is opened writable, so it needs write access to that HKLM key.
-                    templateNode = registryRoot.OpenSubKey(vsKeyPath + versionNumber + @"\NewProjectTemplates\TemplateDirs", true);
+                    templateNode = registryRoot.OpenSubKey(vsKeyPath + versionNumber + @"\NewProjectTemplates\TemplateDirs");
                 }
 
                 if (templateNode != null)
                 {
                     // The plugin counts as present for a version if either this template entry or
                     // the InstalledProducts entry below exists; one hit is enough.
-                    RegistryKey tdir = templateNode.OpenSubKey(BREWMP_Guid, true);
+                    RegistryKey tdir = templateNode.OpenSubKey(BREWMP_Guid);
                     if (tdir != null)
                     {
                         //Version is installed
@@ -128,15 +127,15 @@ namespace vsplugin_setup
                 RegistryKey vsNode = registryRoot.OpenSubKey(vs64BitKeyPath + versionNumber);
                 if (vsNode == null)
                 {
-                    vsNode = registryRoot.OpenSubKey(vsKeyPath + versionNumber, true);
+                    vsNode = registryRoot.OpenSubKey(vsKeyPath + versionNumber);
                 }
                 if (vsNode != null)
                 {
-                    RegistryKey allProducts = vsNode.OpenSubKey("InstalledProducts", true);
+                    RegistryKey allProducts = vsNode.OpenSubKey("InstalledProducts");
 
                     if (allProducts != null)
                     {
-                        RegistryKey brewmpPlugin = allProducts.OpenSubKey(BREWMP_Package, true);
+                        RegistryKey brewmpPlugin = allProducts.OpenSubKey(BREWMP_Package);
                         if (brewmpPlugin != null)
                         {
                             // Found the plugin as an installed product...
