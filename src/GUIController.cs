@@ -6,12 +6,9 @@ namespace vsplugin_setup
     {
         private GUIOptions options;
         private Page1 page1;
-        string installArgs = "";
 
         public string userChoice = "";
         private FormStartPosition startPosition;
-
-        private bool install = true;
 
         /// <summary>
         /// installations always becomes InstalledVersions. When install is false, the same string
@@ -20,13 +17,9 @@ namespace vsplugin_setup
         public GUIController(string installations, bool install) {
             startPosition = FormStartPosition.CenterScreen;
 
-            installArgs = installations;
-
-            this.install = install;
-
             options = new GUIOptions();
-            options.IsInstall = this.install;
-            options.InstalledVersions = installArgs;
+            options.IsInstall = install;
+            options.InstalledVersions = installations;
             if (!options.IsInstall)
             {
                 options.UsersChoice = installations;
